@@ -141,7 +141,9 @@ namespace GarroVo
             ChalanCodeTextBox.Text = dn.ChalanCode;
             ChalanDate.Value = dn.ChalanDate;
             // Saved rows are added only after the customer is selected, because the customer
-            // change handler clears the grid.
+            // change handler clears the grid. That handler does not run when the selection stays
+            // the same, so the previous note's rows are cleared here too.
+            ChalanItemsDataGridView.Rows.Clear();
             foreach (Item pro in dcm.getDCPrintProduct(dn.ChalanCode))
             {
                 int x = ChalanItemsDataGridView.Rows.Add();
